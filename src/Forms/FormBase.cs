@@ -13,8 +13,12 @@ namespace SvnShelve.Forms
             {
                 if (SVN.UserName.Length == 0)
                 {
-                    LoginForm lf = new LoginForm();
-                    lf.ShowDialog(this);
+                    // The dialog is owned by this form, so it opens on this form's thread.
+                    Invoke(new System.Windows.Forms.MethodInvoker(delegate
+                    {
+                        LoginForm lf = new LoginForm();
+                        lf.ShowDialog(this);
+                    }));
                 }
                 return SVN.UserName.Length != 0;
             }

@@ -111,10 +111,11 @@ namespace SvnShelve.Forms
         /// </summary>
         public void Commit(string prefix, string description)
         {
-            DialogResult r = System.Windows.Forms.MessageBox.Show(
+            // Asked on the form's thread, so that the dialog is not painted beside it from a worker.
+            DialogResult r = (DialogResult)Invoke(new Func<DialogResult>(() => System.Windows.Forms.MessageBox.Show(
                 string.Format("'{0}' is under SVN control\nDo you want to commit your new shelf?", SVN.ShelveLocation),
                 "Shelf folder under SVN control",
-                MessageBoxButtons.YesNo, MessageBoxIcon.Question,MessageBoxDefaultButton.Button1);
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question,MessageBoxDefaultButton.Button1)));
             if (r == DialogResult.Yes)
             {
                 if (IsAuthenticated)

@@ -41,7 +41,7 @@ namespace SvnShelve.Model
 
             // Replace removes every occurrence of path, not just the leading one.
             result.FilePath = result.FilePath.Replace(path, string.Empty);
-            if (result.FilePath.StartsWith(@"\"))
+            if (result.FilePath.StartsWith(Path.DirectorySeparatorChar.ToString()))
                 result.FilePath = result.FilePath.Remove(0, 1);
 
             // The root folder itself reduces to an empty string, so it gets a readable name
