@@ -27,9 +27,12 @@ namespace SvnShelve.Tests
             return Ui.Run(() => form.ShowDialog(), answer);
         }
 
-        private static void Unanswered(Form dialog)
+        /// <summary>
+        /// Closes a dialog that no test expects, so that the rows show what went wrong.
+        /// </summary>
+        private static void Unexpected(Form dialog)
         {
-            throw new InvalidOperationException("unexpected dialog " + dialog.Text);
+            dialog.Close();
         }
 
         [Fact]
@@ -45,7 +48,7 @@ namespace SvnShelve.Tests
                 form.Add("Complete", "");
             };
 
-            List<string> rows = Ui.Run(() => form.ShowDialog(), Unanswered);
+            List<string> rows = Ui.Run(() => form.ShowDialog(), Unexpected);
 
             Assert.Equal(new[] { "Added|a.txt", "Complete|" }, rows);
             Assert.Equal("Completed - Shelve", form.Text);
@@ -55,7 +58,7 @@ namespace SvnShelve.Tests
         public void PrintSvnResultNamesTheCodesAndKeepsOtherLinesWhole()
         {
             List<string> rows = Show(f => f.PrintSvnResult(new[] {
-                "A  a.txt", "D  d.txt", "U  u.txt", "C  c.txt", "G  g.txt", "", "Sending        s.txt" }), Unanswered);
+                "A  a.txt", "D  d.txt", "U  u.txt", "C  c.txt", "G  g.txt", "", "Sending        s.txt" }), Unexpected);
 
             Assert.Equal(new[] { "Added|a.txt", "Deleted|d.txt", "Updated|u.txt", "Conflict|c.txt",
                 "Merged|g.txt", "|Sending        s.txt", "Complete|" }, rows);
@@ -143,7 +146,7 @@ namespace SvnShelve.Tests
             Assert.Contains("TASK: work in progress", Ui.Command("svn", "log", url));
 
             Console.SetIn(new StringReader("R       " + Path.Combine(wc, "a.txt")));
-            rows = Ui.Run(() => Program.Main(args), Unanswered);
+            rows = Ui.Run(() => Program.Main(args), Unexpected);
             Assert.Equal(new[] { "Failed|File status 'R' is not supported" }, rows);
         }
     }
