@@ -101,7 +101,8 @@ namespace SvnShelve.Tests
             string url;
             SVN.ShelveLocation = Ui.WorkingCopy(out url, "a.txt");
             SVN.UserName = "";
-            string typed = null;
+            // Cancel with a name typed, then OK with no name: neither commits.
+            string typed = "carol";
             string pressed = "Cancel";
             Action<Form> answer = delegate(Form d)
             {
@@ -115,7 +116,6 @@ namespace SvnShelve.Tests
                 }
             };
 
-            typed = "carol";
             Assert.Equal(new[] { "Complete|" }, Show(f => f.Commit(null, "wip"), answer));
             pressed = "OK";
             typed = "";
