@@ -25,6 +25,9 @@ namespace SvnShelve.Tests
             Assert.Equal(FileStatusInfo.StatusEnum.None, Parse("?", "u.txt").State);
             Assert.Null(Parse("?", "u.txt").ToString());
             Assert.Null(Parse(" ", "p.txt").ToString());
+            // A replaced item is a change of its own; an external is not part of this working copy.
+            Assert.Equal("(M) - r.txt", Parse("R", "r.txt").ToString());
+            Assert.Null(Parse("X", "x").ToString());
         }
 
         [Fact]
@@ -42,7 +45,7 @@ namespace SvnShelve.Tests
         [Fact]
         public void OtherCodesAreNotSupported()
         {
-            Assert.Throws<NotSupportedException>(() => Parse("R", "r.txt"));
+            Assert.Throws<NotSupportedException>(() => Parse("I", "i.txt"));
         }
     }
 }

@@ -52,6 +52,11 @@ namespace SvnShelve.Tests
 
             Assert.Equal(new[] { "Added|a.txt", "Complete|" }, rows);
             Assert.Equal("Completed - Shelve", form.Text);
+
+            // A handler that throws ends with its message, so Close unlocks.
+            StatusForm failing = new StatusForm();
+            failing.DoWork += delegate(object o, DoWorkEventArgs e) { throw new InvalidOperationException("svn failed"); };
+            Assert.Equal(new[] { "Failed|svn failed" }, Ui.Run(() => failing.ShowDialog(), Unexpected));
         }
 
         [Fact]
@@ -145,9 +150,9 @@ namespace SvnShelve.Tests
             Assert.Equal("Complete|", rows[rows.Count - 1]);
             Assert.Contains("TASK: work in progress", Ui.Command("svn", "log", url));
 
-            Console.SetIn(new StringReader("R       " + Path.Combine(wc, "a.txt")));
+            Console.SetIn(new StringReader("I       " + Path.Combine(wc, "a.txt")));
             rows = Ui.Run(() => Program.Main(args), Unexpected);
-            Assert.Equal(new[] { "Failed|File status 'R' is not supported" }, rows);
+            Assert.Equal(new[] { "Failed|File status 'I' is not supported" }, rows);
         }
     }
 }

@@ -143,9 +143,16 @@ namespace SvnShelve.Forms
         private void _worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // The handler receives fresh args, not e, so its Result and Cancel never reach the
-            // worker.
-            if (DoWork != null)
-                DoWork(this, new DoWorkEventArgs(null));
+            // worker. A handler that throws ends with "Failed" and its message, so Close unlocks.
+            try
+            {
+                if (DoWork != null)
+                    DoWork(this, new DoWorkEventArgs(null));
+            }
+            catch (Exception ex)
+            {
+                Add("Failed", ex.Message);
+            }
 
         }
 

@@ -60,13 +60,16 @@ namespace SvnShelve.Model
                 case 'D':
                     result.State = StatusEnum.Deleted;
                     break;
-                // Items with a blank first column keep State None, as do the unversioned, missing,
-                // obstructed and type-changed codes below.
+                // Items with a blank first column or an external keep State None, as do the
+                // unversioned, missing, obstructed and type-changed codes below.
                 case ' ':
+                case 'X':
                     // no need to actually check these files, they are in the same state
                     // and should have been deleted
                     break;
                 case 'M':
+                case 'R':
+                    // A replaced item was deleted and added again in its place: changed content.
                     result.State = StatusEnum.Modified;
                     break;
                 case 'C':
@@ -78,7 +81,7 @@ namespace SvnShelve.Model
                 case '~':
                     // those are all suitable items for deletion
                     break;
-                // Any other first-column code, for example 'R' or 'I', throws, so one such line
+                // Any other first-column code, for example 'I', throws, so one such line
                 // aborts the parse of that status.
                 default:
                     throw new System.NotSupportedException(
