@@ -16,24 +16,18 @@ namespace SvnShelve.Example
         {
             SVN.ShelveLocation = args[0];
             StatusForm form = new StatusForm();
+            // An exception here ends the window with "Failed" and its message.
             form.DoWork += delegate(object o, DoWorkEventArgs ev)
             {
-                try
+                string line;
+                while ((line = Console.In.ReadLine()) != null)
                 {
-                    string line;
-                    while ((line = Console.In.ReadLine()) != null)
-                    {
-                        FileStatusInfo info = FileStatusInfo.ParseConsoleLine(SVN.ShelveLocation, line);
-                        if (info.State != FileStatusInfo.StatusEnum.None)
-                            form.Add(info.State.ToString(), info.FilePath);
-                    }
-                    form.Commit(args[1], args[2]);
-                    form.Add("Complete", "");
+                    FileStatusInfo info = FileStatusInfo.ParseConsoleLine(SVN.ShelveLocation, line);
+                    if (info.State != FileStatusInfo.StatusEnum.None)
+                        form.Add(info.State.ToString(), info.FilePath);
                 }
-                catch (Exception ex)
-                {
-                    form.Add("Failed", ex.Message);
-                }
+                form.Commit(args[1], args[2]);
+                form.Add("Complete", "");
             };
             form.ShowDialog();
         }
