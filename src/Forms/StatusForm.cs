@@ -61,7 +61,7 @@ namespace SvnShelve.Forms
         {
             // Each line is expected to carry a two-character status code before the path; a
             // non-empty line shorter than two characters makes Remove and Substring throw.
-            string status, path;
+            string path;
             foreach (string line in lines)
             {
                 if (line.Length > 0)
